@@ -8,7 +8,7 @@ public class GameManager : MonoBehaviour
     public static bool chestOpeningInProgress;
     public static int bubblesLeftToPop;
     public static int chestCollectedCoinsAmount;
-    public static int chestCollectecXpAmount;
+    public static int chestCollectedXpAmount;
 
     public int currency;
     public int experience;
@@ -39,7 +39,7 @@ public class GameManager : MonoBehaviour
     public void UpdateChestOpeningAmounts()
     {
         chestCoinsText.text = chestCollectedCoinsAmount + string.Empty;
-        chestXpText.text = chestCollectecXpAmount + string.Empty;
+        chestXpText.text = chestCollectedXpAmount + string.Empty;
     }
 
     public void PickedLastBubble()

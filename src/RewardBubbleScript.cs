@@ -75,7 +75,7 @@ public class RewardBubbleScript : MonoBehaviour
         {
             
             GameManager.instance.ModifyExperience(rewardAmount);
-            GameManager.chestCollectecXpAmount += rewardAmount;
+            GameManager.chestCollectedXpAmount += rewardAmount;
 
             AudioManager.instance.XpCollectSound();
         }
